@@ -29,10 +29,8 @@ public partial class App : Application
             string pathToExe = System.Reflection.Assembly.GetExecutingAssembly().Location;
             System.IO.FileInfo fi = new System.IO.FileInfo(pathToExe);
 
-            System.Diagnostics.Process process;
-            System.Diagnostics.ProcessStartInfo processStartInfo;
-            process = new System.Diagnostics.Process();
-            processStartInfo = new System.Diagnostics.ProcessStartInfo();
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            System.Diagnostics.ProcessStartInfo processStartInfo = new System.Diagnostics.ProcessStartInfo();
             // The helper is looked up one folder above this program's own folder; if the program
             // sits at a drive root, Parent is null and the catch shows the message.
             processStartInfo.FileName = System.IO.Path.Combine(fi.Directory.Parent.FullName, "LordaRex.exe");
@@ -41,9 +39,9 @@ public partial class App : Application
             // running.
             process.Start();
         }
-        catch (Exception Ex)
+        catch (Exception)
         {
-            _ = MessageBox.Show("Launch AlnoRex Helper Failed");
+            MessageBox.Show("Launch AlnoRex Helper Failed");
         }
     }
 }
