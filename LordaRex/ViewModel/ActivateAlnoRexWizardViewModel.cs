@@ -29,7 +29,7 @@ namespace LordaRex.ViewModel
             get
             {
                 if (mCancelCommand == null)
-                    mCancelCommand = new RelayCommand(() => CancelOrder());
+                    mCancelCommand = new RelayCommand(() => CancelWizard());
 
                 return mCancelCommand;
             }
@@ -38,14 +38,14 @@ namespace LordaRex.ViewModel
         /// <summary>
         /// Cancel raises RequestClose without any page callback.
         /// </summary>
-        private void CancelOrder()
+        private void CancelWizard()
         {
             OnRequestClose();
         }
 
         #endregion
 
-        #region ShowPreviousPageCommand
+        #region MovePreviousCommand
 
         public ICommand MovePreviousCommand
         {
@@ -89,7 +89,7 @@ namespace LordaRex.ViewModel
 
         #endregion
 
-        #region ShowNextPageCommand
+        #region MoveNextCommand
 
         public ICommand MoveNextCommand
         {
@@ -147,7 +147,7 @@ namespace LordaRex.ViewModel
         /// </summary>
         public event EventHandler RequestClose;
 
-        #endregion // ShowNextPageCommand
+        #endregion // MoveNextCommand
 
         public WizardPageViewModelBase CurrentPage
         {
